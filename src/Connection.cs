@@ -30,6 +30,7 @@ namespace IxreZa
         /// </summary>
         private static string _CheckedConnectionString;
         private static SqlConnection _DefaultConnection;
+        private static string _DefaultConnectionString;
         private static List<string> _DatabaseRoles;
         private static DataTable _DtProjectList;
         private static string _UserName;
@@ -377,11 +378,14 @@ namespace IxreZa
         private static SqlConnection DefaultConnection()
         {
             string CS = ConnectionString(false);
-            if (_DefaultConnection == null || _DefaultConnection.ConnectionString != CS || _DefaultConnection.State != ConnectionState.Open)
+            // SqlConnection.ConnectionString drops the password once open, so the string it was
+            // opened with is kept apart.
+            if (_DefaultConnection == null || _DefaultConnectionString != CS || _DefaultConnection.State != ConnectionState.Open)
             {
                 if (_DefaultConnection != null) _DefaultConnection.Dispose();
                 _DefaultConnection = new SqlConnection(CS);
                 _DefaultConnection.Open();
+                _DefaultConnectionString = CS;
             }
             return _DefaultConnection;
         }

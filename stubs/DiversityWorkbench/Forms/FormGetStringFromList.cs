@@ -50,10 +50,7 @@ namespace DiversityWorkbench.Forms
             }
 
             Button buttonOK = (Button)this.AcceptButton;
-            EventHandler changed = (s, e) => { this.SelectedValue = this.ListValue(); };
-            this.listBox.SelectedIndexChanged += changed;
             this.listBox.DoubleClick += (s, e) => { if (this.listBox.SelectedIndex >= 0) buttonOK.PerformClick(); };
-            changed(this, EventArgs.Empty);
         }
 
         #endregion
@@ -63,11 +60,9 @@ namespace DiversityWorkbench.Forms
         /// <summary>
         /// The value of the chosen row; null when none is chosen.
         /// </summary>
-        public string SelectedValue { get; private set; }
-
-        private string ListValue()
+        public string SelectedValue
         {
-            return this.listBox.SelectedIndex < 0 || this.listBox.SelectedValue == null ? null : this.listBox.SelectedValue.ToString();
+            get { return this.listBox.SelectedIndex < 0 || this.listBox.SelectedValue == null ? null : this.listBox.SelectedValue.ToString(); }
         }
 
         #endregion
