@@ -76,5 +76,20 @@ namespace IxreZa.Properties
             get { return ((int)(this["DatabasePort"])); }
             set { this["DatabasePort"] = value; }
         }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Red")]
+        public global::System.Drawing.Color MapColor
+        {
+            get { return ((global::System.Drawing.Color)(this["MapColor"])); }
+            set { this["MapColor"] = value; }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        public global::System.Collections.Specialized.StringCollection MapStati
+        {
+            get { return ((global::System.Collections.Specialized.StringCollection)(this["MapStati"])); }
+            set { this["MapStati"] = value; }
+        }
     }
 }
