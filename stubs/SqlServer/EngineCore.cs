@@ -53,7 +53,10 @@ namespace SqlServer
 
         void Seed(string db)
         {
+            // A test database ("...Test") is made from the seed of its production database, then
+            // its own seed, which holds only what differs.
             string file = FileOf(db), seed = Path.Combine(SeedFolder, db + ".sql");
+            string production = db.EndsWith("Test") ? Path.Combine(SeedFolder, db.Substring(0, db.Length - 4) + ".sql") : null;
             try
             {
                 using (var c = new SqliteConnection("Data Source=" + file))
@@ -64,7 +67,7 @@ namespace SqlServer
                         using (var cmd = c.CreateCommand())
                         {
                             cmd.Transaction = tr;
-                            cmd.CommandText = File.ReadAllText(seed);
+                            cmd.CommandText = (production != null && File.Exists(production) ? File.ReadAllText(production) + "\n" : "") + File.ReadAllText(seed);
                             cmd.ExecuteNonQuery();
                             tr.Commit();
                         }

@@ -13,9 +13,11 @@ namespace IxreZa.Tests
         [Fact]
         public void StartAsAdministratorShowsProjectsTitleAndAdminButtons()
         {
+            Properties.Settings.Default.FontSize = 10F;
             Ui.Run(D =>
             {
                 FormIxreZa Main = StartMain(D);
+                Assert.Equal(10F, Field<Label>(Main, "labelTaxon").Font.Size);
                 Assert.Contains("DB: DiversityCollection_IxreZa ", Main.Text);
                 Assert.Contains("Benutzer: Admin, Anna", Main.Text);
                 Assert.Contains("Projekt: Flora von Bayern", Main.Text);
@@ -24,6 +26,9 @@ namespace IxreZa.Tests
                 Assert.True(Field<Button>(Main, "buttonWartung").Visible);
                 Assert.True(Field<ComboBox>(Main, "comboBoxStatusNeuResponsible").Visible);
                 Assert.Equal("Admin, Anna", Field<TextBox>(Main, "textBoxNewIdentifier").Text);
+                Main.Close();
+                Assert.Equal(1, Properties.Settings.Default.SelectedProject);
+                Assert.Equal("ixadmin", Properties.Settings.Default.Login);
             });
         }
 
