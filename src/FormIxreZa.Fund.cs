@@ -128,7 +128,9 @@ namespace IxreZa
             }
             string Notes = this.textBoxNewIdentNotes.Text.Trim();
             Notes = (Notes.Length > 0 ? Notes + "; " : "") + this.BestimmungsNotes;
-            foreach (DataRowView R in this.FundeToEdit(ForAll))
+            List<DataRowView> Funde = this.FundeToEdit(ForAll);
+            if (Funde.Count == 0) return;
+            foreach (DataRowView R in Funde)
             {
                 if (!this.InsertIdentification(R["CollectionSpecimenID"], R["IdentificationUnitID"], Taxon["TaxonName"].ToString(), Taxon["NameURI"].ToString(), Notes))
                     break;
@@ -137,7 +139,8 @@ namespace IxreZa
         }
 
         /// <summary>
-        /// The shown finding, or with ForAll every finding selected in the list.
+        /// The shown finding, or with ForAll every finding selected in the list; when none is
+        /// selected the user is told and the list is empty.
         /// </summary>
         private List<DataRowView> FundeToEdit(bool ForAll)
         {
@@ -149,6 +152,8 @@ namespace IxreZa
             }
             else if (this.listBoxTaxa.SelectedItem != null)
                 Funde.Add((DataRowView)this.listBoxTaxa.SelectedItem);
+            if (Funde.Count == 0)
+                MessageBox.Show("Bitte einen Fund in der Liste auswählen");
             return Funde;
         }
 
@@ -246,7 +251,9 @@ namespace IxreZa
             }
             string Notes = this.textBoxStatusNeuNotes.Text.Trim();
             Notes = (Notes.Length > 0 ? Notes + "; " : "") + this.StatusNotes;
-            foreach (DataRowView R in this.FundeToEdit(ForAll))
+            List<DataRowView> Funde = this.FundeToEdit(ForAll);
+            if (Funde.Count == 0) return;
+            foreach (DataRowView R in Funde)
             {
                 if (!this.InsertStatus(R["CollectionSpecimenID"], R["IdentificationUnitID"], this.comboBoxStatusNeu.SelectedValue.ToString(), Notes))
                     break;
@@ -314,7 +321,9 @@ namespace IxreZa
                 MessageBox.Show("Bitte einen Status aus der Liste wählen");
                 return;
             }
-            foreach (DataRowView R in this.FundeToEdit(ForAll))
+            List<DataRowView> Funde = this.FundeToEdit(ForAll);
+            if (Funde.Count == 0) return;
+            foreach (DataRowView R in Funde)
             {
                 if (!this.InsertStatus(R["CollectionSpecimenID"], R["IdentificationUnitID"], "-", this.textBoxAnmerkungStatus.Text.Trim())
                     || !this.InsertIdentification(R["CollectionSpecimenID"], R["IdentificationUnitID"], Taxon["TaxonName"].ToString(), Taxon["NameURI"].ToString(), this.textBoxFalscheBestimmungKorrigierenAnmerkungBestimmung.Text.Trim())

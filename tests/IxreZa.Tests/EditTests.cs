@@ -1,4 +1,5 @@
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -65,6 +66,11 @@ namespace IxreZa.Tests
                 Field<ComboBox>(Main, "comboBoxStatusNeu").SelectedValue = "N";
                 Call(Main, "comboBoxStatusNeuResponsible_DropDown");
                 Field<ComboBox>(Main, "comboBoxStatusNeuResponsible").SelectedValue = "Leser, Lena";
+                ListBox List = Field<ListBox>(Main, "listBoxTaxa");
+                List.ClearSelected();
+                Call(Main, "buttonStatusNeu_Click");
+                Assert.Equal("Bitte einen Fund in der Liste auswählen", D.Messages.Last());
+                List.SelectedIndex = 0;
                 Call(Main, "buttonStatusNeu_Click");
                 Assert.Equal("N", Field<TextBox>(Main, "textBoxLastStatus").Text);
                 Assert.Equal("N|Leser, Lena", Scalar("SELECT AnalysisResult + '|' + ResponsibleName FROM IdentificationUnitAnalysis WHERE IdentificationUnitID = 106 AND AnalysisNumber = '2'"));
