@@ -15,7 +15,10 @@ namespace IxreZa
     {
         #region Parameters
 
-        private const string TaxonNamesDatabase = "[TNT.DIVERSITYWORKBENCH.DE,5432].[DiversityTaxonNames_Plants].[dbo].";
+        /// <summary>
+        /// The plant names database behind the linked server, as prefix of a table name.
+        /// </summary>
+        internal const string TaxonNamesDatabase = "[TNT.DIVERSITYWORKBENCH.DE,5432].[DiversityTaxonNames_Plants].[dbo].";
         internal const string TaxonNameUriBase = "http://tnt.diversityworkbench.de/TaxonNames_Plants/";
 
         private static string _Database = Properties.Settings.Default.UseTestDB ? "DiversityCollection_IxreZaTest" : "DiversityCollection_IxreZa";

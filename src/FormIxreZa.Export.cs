@@ -18,8 +18,6 @@ namespace IxreZa
         /// </summary>
         private string _MapLegende;
 
-        private const string TaxonNamesDB = "[TNT.DIVERSITYWORKBENCH.DE,5432].[DiversityTaxonNames_Plants].[dbo].";
-
         #endregion
 
         #region Export
@@ -42,9 +40,9 @@ namespace IxreZa
                 this.Cursor = Cursors.WaitCursor;
                 DataTable dtNames = new DataTable();
                 DataTable dtFunde = new DataTable();
-                if (!Connection.FillTable("SELECT N.NameID, N.TaxonNameCache AS TaxonName, S.SynNameID, H.NameParentID FROM " + TaxonNamesDB + "[TaxonName] N " +
-                        "LEFT OUTER JOIN " + TaxonNamesDB + "[TaxonSynonymy] S ON S.NameID = N.NameID AND S.ProjectID = @TaxonProjectID " +
-                        "LEFT OUTER JOIN " + TaxonNamesDB + "[TaxonHierarchy] H ON H.NameID = N.NameID AND H.ProjectID = @TaxonProjectID",
+                if (!Connection.FillTable("SELECT N.NameID, N.TaxonNameCache AS TaxonName, S.SynNameID, H.NameParentID FROM " + Connection.TaxonNamesDatabase + "[TaxonName] N " +
+                        "LEFT OUTER JOIN " + Connection.TaxonNamesDatabase + "[TaxonSynonymy] S ON S.NameID = N.NameID AND S.ProjectID = @TaxonProjectID " +
+                        "LEFT OUTER JOIN " + Connection.TaxonNamesDatabase + "[TaxonHierarchy] H ON H.NameID = N.NameID AND H.ProjectID = @TaxonProjectID",
                         dtNames, true, new SqlParameter("@TaxonProjectID", 1128))
                     || !Connection.FillTable("SELECT I.NameURI, L.Location1 AS TK, L.Location2 AS Quadrant, COUNT(*) AS Funde" + SQL.GenerateSQL.FromFunde + " GROUP BY I.NameURI, L.Location1, L.Location2",
                         dtFunde, true, new SqlParameter("@ProjectID", int.Parse(Connection.ProjectID()))))
@@ -141,7 +139,7 @@ namespace IxreZa
                 }
                 DataTable dtNames = new DataTable();
                 if (Parameters.Count > 0
-                    && !Connection.FillTable("SELECT N.NameID, N.TaxonNameCache AS TaxonName FROM " + TaxonNamesDB + "[TaxonName] N WHERE N.NameID IN (" + string.Join(", ", Parameters.Select(p => p.ParameterName)) + ")",
+                    && !Connection.FillTable("SELECT N.NameID, N.TaxonNameCache AS TaxonName FROM " + Connection.TaxonNamesDatabase + "[TaxonName] N WHERE N.NameID IN (" + string.Join(", ", Parameters.Select(p => p.ParameterName)) + ")",
                         dtNames, true, Parameters.ToArray()))
                     return;
 

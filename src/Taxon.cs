@@ -11,8 +11,6 @@ namespace IxreZa
     /// </summary>
     public static class Taxon
     {
-        private const string TaxonNames = "[TNT.DIVERSITYWORKBENCH.DE,5432].[DiversityTaxonNames_Plants].[dbo].";
-
         /// <summary>
         /// All names below the name in the hierarchy, at any depth.
         /// </summary>
@@ -23,7 +21,7 @@ namespace IxreZa
             if (NameID(URI, out int ID)) Parents.Add(ID);
             for (int p = 0; p < Parents.Count; p++)
             {
-                foreach (DataRow R in Names("SELECT N.NameID, N.TaxonNameCache FROM " + TaxonNames + "[TaxonHierarchy] H INNER JOIN " + TaxonNames + "[TaxonName] N ON N.NameID = H.NameID WHERE H.ProjectID = 1128 AND H.NameParentID = @NameID", Parents[p]).Rows)
+                foreach (DataRow R in Names("SELECT N.NameID, N.TaxonNameCache FROM " + Connection.TaxonNamesDatabase + "[TaxonHierarchy] H INNER JOIN " + Connection.TaxonNamesDatabase + "[TaxonName] N ON N.NameID = H.NameID WHERE H.ProjectID = 1128 AND H.NameParentID = @NameID", Parents[p]).Rows)
                 {
                     string SubURI = Connection.TaxonNameUriBase + R["NameID"].ToString();
                     if (SubTaxa.ContainsKey(SubURI) || SubURI == URI) continue;
@@ -41,8 +39,8 @@ namespace IxreZa
         {
             Dictionary<string, string> Synonyms = new Dictionary<string, string>();
             if (!NameID(URI, out int ID)) return Synonyms;
-            string SQL = "SELECT N.NameID, N.TaxonNameCache FROM " + TaxonNames + "[TaxonSynonymy] S INNER JOIN " + TaxonNames + "[TaxonName] N ON N.NameID = S.NameID WHERE S.ProjectID = 1128 AND S.SynNameID = @NameID " +
-                "UNION SELECT N.NameID, N.TaxonNameCache FROM " + TaxonNames + "[TaxonSynonymy] S INNER JOIN " + TaxonNames + "[TaxonName] N ON N.NameID = S.SynNameID WHERE S.ProjectID = 1128 AND S.NameID = @NameID";
+            string SQL = "SELECT N.NameID, N.TaxonNameCache FROM " + Connection.TaxonNamesDatabase + "[TaxonSynonymy] S INNER JOIN " + Connection.TaxonNamesDatabase + "[TaxonName] N ON N.NameID = S.NameID WHERE S.ProjectID = 1128 AND S.SynNameID = @NameID " +
+                "UNION SELECT N.NameID, N.TaxonNameCache FROM " + Connection.TaxonNamesDatabase + "[TaxonSynonymy] S INNER JOIN " + Connection.TaxonNamesDatabase + "[TaxonName] N ON N.NameID = S.SynNameID WHERE S.ProjectID = 1128 AND S.NameID = @NameID";
             foreach (DataRow R in Names(SQL, ID).Rows)
             {
                 string SynURI = Connection.TaxonNameUriBase + R["NameID"].ToString();
