@@ -324,8 +324,8 @@ namespace IxreZa
         }
 
         /// <summary>
-        /// The quadrants of Bavaria's TK25 sheets, quoted and separated by commas, e.g. '78352',
-        /// read from the list in the program's Karten folder.
+        /// Bavaria's TK25 sheets and their quadrants, quoted and separated by commas, e.g. '7835',
+        /// '78351', read from the list in the program's Karten folder.
         /// </summary>
         public static string SqlBayernQuadranten()
         {
@@ -337,6 +337,7 @@ namespace IxreZa
                 {
                     string TK = Line.Trim();
                     if (TK.Length != 4) continue;
+                    Quadranten.Add("'" + TK + "'");
                     for (int q = 1; q <= 4; q++)
                         Quadranten.Add("'" + TK + q.ToString() + "'");
                 }

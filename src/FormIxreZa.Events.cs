@@ -206,6 +206,7 @@ namespace IxreZa
             if (SQL.SettingsSQL.Default.Taxa != null) SQL.SettingsSQL.Default.Taxa.Clear();
             if (SQL.SettingsSQL.Default.Stati != null) SQL.SettingsSQL.Default.Stati.Clear();
             if (SQL.SettingsSQL.Default.TKs != null) SQL.SettingsSQL.Default.TKs.Clear();
+            SQL.SettingsSQL.Default.Save();
         }
 
         private void buttonLogin_Click(object sender, EventArgs e)

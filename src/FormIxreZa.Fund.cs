@@ -39,6 +39,7 @@ namespace IxreZa
                 this.lastIdentificationTableAdapter.Fill(this.dataSetFund.LastIdentification, SpecimenID, UnitID);
                 this.identificationUnitAnalysis1TableAdapter.Fill(this.dataSetFund.IdentificationUnitAnalysis1, SpecimenID, UnitID);
                 this.identificationUnitAnalysisTableAdapter.Fill(this.dataSetFund.IdentificationUnitAnalysis, SpecimenID, UnitID);
+                this.ClearFieldsWithoutRow(this);
                 this.groupBoxDetails.Text = "Fund: " + R["TaxonomicName"].ToString() + " (CollectionSpecimenID " + SpecimenID.ToString() + ", IdentificationUnitID " + UnitID.ToString() + ")";
                 string Reason = this.dataSetFund.CollectionSpecimen.Rows.Count > 0 ? this.dataSetFund.CollectionSpecimen.Rows[0]["DataWithholdingReason"].ToString() : "";
                 this.labelDataWithhold.Text = "Daten gesperrt: " + Reason;
@@ -49,6 +50,23 @@ namespace IxreZa
             {
                 DiversityWorkbench.ExceptionHandling.WriteToErrorLogFile(ex);
                 MessageBox.Show(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Empties every field whose table holds no row for the shown finding; Mono keeps the old
+        /// text of a control bound to an empty table.
+        /// </summary>
+        private void ClearFieldsWithoutRow(Control Parent)
+        {
+            foreach (Control C in Parent.Controls)
+            {
+                foreach (Binding B in C.DataBindings)
+                {
+                    if (B.DataSource is BindingSource && ((BindingSource)B.DataSource).Count == 0)
+                        C.Text = "";
+                }
+                this.ClearFieldsWithoutRow(C);
             }
         }
 
@@ -306,7 +324,7 @@ namespace IxreZa
 
         /// <summary>
         /// Files the current identification with status "-", then enters the chosen taxon as new
-        /// identification and the chosen status for it.
+        /// identification with the identification note and the chosen status with the status note.
         /// </summary>
         private void FalscheBestimmungKorrigieren(bool ForAll)
         {
@@ -321,13 +339,17 @@ namespace IxreZa
                 MessageBox.Show("Bitte einen Status aus der Liste wählen");
                 return;
             }
+            string IdentificationNotes = this.textBoxFalscheBestimmungKorrigierenAnmerkungBestimmung.Text.Trim();
+            IdentificationNotes = (IdentificationNotes.Length > 0 ? IdentificationNotes + "; " : "") + this.BestimmungsNotes;
+            string Notes = this.textBoxAnmerkungStatus.Text.Trim();
+            Notes = (Notes.Length > 0 ? Notes + "; " : "") + this.StatusNotes;
             List<DataRowView> Funde = this.FundeToEdit(ForAll);
             if (Funde.Count == 0) return;
             foreach (DataRowView R in Funde)
             {
-                if (!this.InsertStatus(R["CollectionSpecimenID"], R["IdentificationUnitID"], "-", this.textBoxAnmerkungStatus.Text.Trim())
-                    || !this.InsertIdentification(R["CollectionSpecimenID"], R["IdentificationUnitID"], Taxon["TaxonName"].ToString(), Taxon["NameURI"].ToString(), this.textBoxFalscheBestimmungKorrigierenAnmerkungBestimmung.Text.Trim())
-                    || !this.InsertStatus(R["CollectionSpecimenID"], R["IdentificationUnitID"], this.comboBoxFalscheBestimmungKorrigierenStatus.SelectedValue.ToString(), ""))
+                if (!this.InsertStatus(R["CollectionSpecimenID"], R["IdentificationUnitID"], "-", "")
+                    || !this.InsertIdentification(R["CollectionSpecimenID"], R["IdentificationUnitID"], Taxon["TaxonName"].ToString(), Taxon["NameURI"].ToString(), IdentificationNotes)
+                    || !this.InsertStatus(R["CollectionSpecimenID"], R["IdentificationUnitID"], this.comboBoxFalscheBestimmungKorrigierenStatus.SelectedValue.ToString(), Notes))
                     break;
             }
             this.Suchen(true);

@@ -557,6 +557,7 @@ namespace IxreZa
         private void ResetFund()
         {
             this.dataSetFund.Clear();
+            this.ClearFieldsWithoutRow(this);
             this.listBoxTaxa.DataSource = null;
             this.groupBoxDetails.Text = "Fund";
             if (this.comboBoxProject.SelectedIndex > -1 && this.comboBoxTaxon.SelectedIndex > -1) this.buttonSuche.Enabled = true;
@@ -599,6 +600,7 @@ namespace IxreZa
                     int.TryParse(((DataRowView)listBoxTaxa.SelectedItem)["IdentificationUnitID"].ToString(), out IdentificationUnitID);
 
                 dataSetFund.Clear();
+                this.ClearFieldsWithoutRow(this);
                 groupBoxDetails.Text = "Fund";
 
                 DataRowView drv = (DataRowView)comboBoxTaxon.SelectedItem;
@@ -709,7 +711,8 @@ namespace IxreZa
                     }
                     if (!FundFound)
                     {
-                        listBoxTaxa.SelectedIndex = i;
+                        if (i < listBoxTaxa.Items.Count)
+                            listBoxTaxa.SelectedIndex = i;
                     }
                 }                
             }

@@ -45,7 +45,9 @@ namespace IxreZa.Tests
 
                 Search(Main, "Anemone nemorosa L.");
                 SelectAll(Main);
+                D.Messages.Clear();
                 Call(Main, "buttonNewIdentForAll_Click");
+                Assert.Empty(D.Messages);
                 Assert.Equal("3", Scalar("SELECT COUNT(*) FROM Identification WHERE TaxonomicName = 'Carex acuta L.'"));
                 Search(Main, "Carex acuta L.");
                 Assert.Equal("3 Funde", Field<Label>(Main, "labelResult").Text);
@@ -112,10 +114,13 @@ namespace IxreZa.Tests
                 Call(Main, "comboBoxFalscheBestimmungKorrigierenStatus_DropDown");
                 Field<ComboBox>(Main, "comboBoxFalscheBestimmungKorrigierenStatus").SelectedValue = "U";
                 Field<TextBox>(Main, "textBoxAnmerkungStatus").Text = "Verwechslung";
+                Field<TextBox>(Main, "textBoxFalscheBestimmungKorrigierenAnmerkungBestimmung").Text = "Schläuche geprüft";
+                D.Messages.Clear();
                 Call(Main, "buttonFalscheBestimmungKorrigierenEintragen_Click");
-                Assert.Equal("-|Verwechslung", Scalar("SELECT AnalysisResult + '|' + Notes FROM IdentificationUnitAnalysis WHERE IdentificationUnitID = 105 AND AnalysisNumber = '1'"));
-                Assert.Equal("U", Scalar("SELECT AnalysisResult FROM IdentificationUnitAnalysis WHERE IdentificationUnitID = 105 AND AnalysisNumber = '2'"));
-                Assert.Equal("Carex acuta L.", Scalar("SELECT TaxonomicName FROM Identification WHERE IdentificationUnitID = 105 AND IdentificationSequence = 2"));
+                Assert.Empty(D.Messages);
+                Assert.Equal("-|", Scalar("SELECT AnalysisResult + '|' + Notes FROM IdentificationUnitAnalysis WHERE IdentificationUnitID = 105 AND AnalysisNumber = '1'"));
+                Assert.StartsWith("U|Verwechslung; Status bearbeitet durch", Scalar("SELECT AnalysisResult + '|' + Notes FROM IdentificationUnitAnalysis WHERE IdentificationUnitID = 105 AND AnalysisNumber = '2'"));
+                Assert.StartsWith("Carex acuta L.|Schläuche geprüft; Bestimmung bearbeitet durch", Scalar("SELECT TaxonomicName + '|' + Notes FROM Identification WHERE IdentificationUnitID = 105 AND IdentificationSequence = 2"));
             });
         }
 

@@ -117,6 +117,7 @@ namespace IxreZa.Tests
                 Assert.Equal("6013:1|6938:1|7935:1", Rows(T, "TK", "Funde"));
                 Assert.Equal(new[] { "Anemone nemorosa L." }, SQL.SettingsSQL.Default.Taxa.Cast<string>().ToArray());
                 Call(Main, "buttonSqlReset_Click");
+                SQL.SettingsSQL.Default.Reload();
                 Assert.Empty(SQL.SettingsSQL.Default.Taxa);
             });
         }

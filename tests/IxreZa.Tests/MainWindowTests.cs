@@ -184,11 +184,18 @@ namespace IxreZa.Tests
                 Assert.Equal("Anemonoides nemorosa (L.) Holub", Field<TextBox>(Main, "textBoxLastIdent").Text);
                 Assert.Equal("I", Field<TextBox>(Main, "textBoxStatus1").Text);
                 Assert.Equal("A", Field<TextBox>(Main, "textBoxLastStatus").Text);
+                Assert.Equal("", Field<TextBox>(Main, "textBoxReference").Text);
+                Assert.Equal("", Field<TextBox>(Main, "textBoxSammlung").Text);
 
                 Search(Main, "Pulsatilla vulgaris subsp. grandis");
                 Label Withheld = Field<Label>(Main, "labelDataWithhold");
                 Assert.True(Withheld.Visible);
                 Assert.Equal("Daten gesperrt: Schutzstatus: Brutplatz", Withheld.Text);
+                Assert.Equal("", Field<TextBox>(Main, "textBoxLastStatus").Text + Field<TextBox>(Main, "textBoxAnmerkAktStatus").Text + Field<TextBox>(Main, "textBoxStatusResponsible1").Text);
+
+                Call(Main, "comboBoxProject_SelectionChangeCommitted");
+                Assert.Equal("Fund", Field<GroupBox>(Main, "groupBoxDetails").Text);
+                Assert.Equal("", Field<TextBox>(Main, "textBoxLocality").Text + Field<TextBox>(Main, "textBoxReference").Text + Field<TextBox>(Main, "textBoxLastIdent").Text);
             });
         }
 

@@ -35,6 +35,7 @@ namespace IxreZa.Tests
                 FormIxreZa Main = StartMain(D);
                 InWartung(D, Main, f =>
                 {
+                    Scalar("UPDATE CollectionEventLocalisation SET Location2 = NULL WHERE CollectionEventID = 4 AND LocalisationSystemID = 3");
                     D.Messages.Clear();
                     Call(f, "buttonSucheNichtBayern_Click");
                     Assert.Equal(new[] { "6013", "7420" }, ((DataTable)Field<DataGridView>(f, "dataGridViewSperren").DataSource).Rows.Cast<DataRow>().Select(r => r["Location1"].ToString()).ToArray());

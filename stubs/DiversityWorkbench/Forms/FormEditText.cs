@@ -13,7 +13,7 @@ namespace DiversityWorkbench.Forms
         {
             TextBox textBox = new TextBox
             {
-                Dock = DockStyle.Fill, Multiline = true, ScrollBars = ScrollBars.Both, WordWrap = false,
+                Dock = DockStyle.Fill, Multiline = true, ScrollBars = ScrollBars.Vertical, WordWrap = true,
                 ReadOnly = readOnly, Text = text ?? "", Font = new Font(FontFamily.GenericMonospace, 9)
             };
             FormLayout.Panel(this, title, 700, 500, textBox, FormLayout.Buttons(this, false));
