@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
-using System.Linq;
 using System.Windows.Forms;
 
 namespace IxreZa
@@ -19,6 +18,9 @@ namespace IxreZa
         /// The plant names database behind the linked server, as prefix of a table name.
         /// </summary>
         internal const string TaxonNamesDatabase = "[TNT.DIVERSITYWORKBENCH.DE,5432].[DiversityTaxonNames_Plants].[dbo].";
+        /// <summary>
+        /// The start of every name URI of that database; the NameID follows it.
+        /// </summary>
         internal const string TaxonNameUriBase = "http://tnt.diversityworkbench.de/TaxonNames_Plants/";
 
         private static string _Database = Properties.Settings.Default.UseTestDB ? "DiversityCollection_IxreZaTest" : "DiversityCollection_IxreZa";
@@ -172,6 +174,9 @@ namespace IxreZa
             return _UserName;
         }
 
+        /// <summary>
+        /// The database roles of the user, read once per login and database.
+        /// </summary>
         public static List<string> DatabaseRoles()
         {
             if (_DatabaseRoles == null)
@@ -283,11 +288,11 @@ namespace IxreZa
         public static DataTable Funde(List<string> URIs, string TK, string Status)
         {
             DataTable dt = new DataTable();
-            if (URIs == null || URIs.Count == 0) return dt;
+            if (URIs.Count == 0) return dt;
             List<SqlParameter> Parameters = new List<SqlParameter>();
             Parameters.Add(new SqlParameter("@ProjectID", _ProjectID));
-            string SQL = "SELECT U.IdentificationUnitID, U.CollectionSpecimenID, S.CollectionEventID, I.TaxonomicName, I.NameURI, L.Location1 AS TK, L.Location2 AS Quadrant, " +
-                "E.LocalityDescription, E.CollectionYear, A.AnalysisResult, R.DisplayText AS StatusText " +
+            string SQL = "SELECT U.IdentificationUnitID, U.CollectionSpecimenID, I.TaxonomicName, I.NameURI, L.Location1 AS TK, L.Location2 AS Quadrant, " +
+                "E.LocalityDescription, E.CollectionYear, A.AnalysisResult " +
                 "FROM IdentificationUnit U INNER JOIN CollectionSpecimen S ON S.CollectionSpecimenID = U.CollectionSpecimenID " +
                 "INNER JOIN CollectionProject P ON P.CollectionSpecimenID = S.CollectionSpecimenID AND P.ProjectID = @ProjectID " +
                 "INNER JOIN CollectionEvent E ON E.CollectionEventID = S.CollectionEventID " +
@@ -302,14 +307,14 @@ namespace IxreZa
                 Parameters.Add(new SqlParameter("@URI" + i.ToString(), URIs[i]));
             }
             SQL += ")";
-            if (!string.IsNullOrEmpty(TK))
+            if (TK.Length > 0)
             {
                 SQL += " AND L.Location1 = @TK";
                 Parameters.Add(new SqlParameter("@TK", TK));
             }
             if (Status == "MISSING")
                 SQL += " AND A.AnalysisResult IS NULL";
-            else if (!string.IsNullOrEmpty(Status))
+            else if (Status.Length > 0)
             {
                 SQL += " AND R.DisplayText = @Status";
                 Parameters.Add(new SqlParameter("@Status", Status));

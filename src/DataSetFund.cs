@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 
@@ -10,19 +11,21 @@ namespace IxreZa
     /// </summary>
     public class DataSetFund : DataSet
     {
+        #region Construction
+
         public DataSetFund()
         {
             this.DataSetName = "DataSetFund";
-            this.AddTable("CollectionEvent", "CollectionEventID:int", "CollectorsEventNumber", "LocalityDescription", "HabitatDescription", "VON", "BIS");
+            this.AddTable("CollectionEvent", "CollectorsEventNumber", "LocalityDescription", "HabitatDescription", "VON", "BIS");
             this.AddTable("CollectionEventLocalisation", "LocationAccuracy");
             this.AddTable("CollectionEventLocalisationToponym", "Location1");
-            this.AddTable("CollectionSpecimen", "CollectionSpecimenID:int", "CollectionEventID:int", "ExternalDatasourceName", "DataWithholdingReason");
+            this.AddTable("CollectionSpecimen", "ExternalDatasourceName", "DataWithholdingReason");
             this.AddTable("CollectionAgent", "CollectorsName");
             this.AddTable("Collection", "CollectionName");
             this.AddTable("CollectionSpecimenReference", "ReferenceTitle", "ReferenceURI");
             this.AddTable("Identification", "CollectionSpecimenID:int", "IdentificationUnitID:int", "TaxonomicName", "ResponsibleName");
-            this.AddTable("LastIdentification", "CollectionSpecimenID:int", "IdentificationUnitID:int", "IdentificationSequence:int", "Taxon", "NameURI", "ResponsibleName", "Notes", "IdentificationNotes", "IdentificationQualifier", "LinkToBIB");
-            this.AddTable("IdentificationUnitAnalysis1", "AnalysisResult", "ResponsibleName", "Notes");
+            this.AddTable("LastIdentification", "IdentificationUnitID:int", "IdentificationSequence:int", "Taxon", "NameURI", "ResponsibleName", "Notes", "IdentificationNotes", "IdentificationQualifier", "LinkToBIB");
+            this.AddTable("IdentificationUnitAnalysis1", "AnalysisResult", "ResponsibleName");
             this.AddTable("IdentificationUnitAnalysis", "AnalysisResult", "ResponsibleName", "Notes");
         }
 
@@ -36,6 +39,10 @@ namespace IxreZa
                 T.Columns.Add(C.Split(':')[0], C.EndsWith(":int") ? typeof(int) : typeof(string));
         }
 
+        #endregion
+
+        #region Tables
+
         public DataTable CollectionEvent { get { return this.Tables["CollectionEvent"]; } }
         public DataTable CollectionEventLocalisation { get { return this.Tables["CollectionEventLocalisation"]; } }
         public DataTable CollectionEventLocalisationToponym { get { return this.Tables["CollectionEventLocalisationToponym"]; } }
@@ -47,6 +54,8 @@ namespace IxreZa
         public DataTable LastIdentification { get { return this.Tables["LastIdentification"]; } }
         public DataTable IdentificationUnitAnalysis1 { get { return this.Tables["IdentificationUnitAnalysis1"]; } }
         public DataTable IdentificationUnitAnalysis { get { return this.Tables["IdentificationUnitAnalysis"]; } }
+
+        #endregion
     }
 }
 
@@ -59,9 +68,11 @@ namespace IxreZa.DataSetFundTableAdapters
     {
         private readonly string _SQL;
 
+        private bool _ClearBeforeFill = true;
+
         protected FundTableAdapter(string SQL) { this._SQL = SQL; }
 
-        public bool ClearBeforeFill { get; set; } = true;
+        public bool ClearBeforeFill { get { return this._ClearBeforeFill; } set { this._ClearBeforeFill = value; } }
 
         public virtual int Fill(DataTable Table, int CollectionSpecimenID, int IdentificationUnitID)
         {
@@ -73,7 +84,7 @@ namespace IxreZa.DataSetFundTableAdapters
 
     public class CollectionEventTableAdapter : FundTableAdapter
     {
-        public CollectionEventTableAdapter() : base("SELECT E.CollectionEventID, E.CollectorsEventNumber, E.LocalityDescription, E.HabitatDescription, E.CollectionYear, E.CollectionMonth, E.CollectionDay, E.CollectionEndYear, E.CollectionEndMonth, E.CollectionEndDay FROM CollectionEvent E INNER JOIN CollectionSpecimen S ON S.CollectionEventID = E.CollectionEventID WHERE S.CollectionSpecimenID = @CollectionSpecimenID") { }
+        public CollectionEventTableAdapter() : base("SELECT E.CollectorsEventNumber, E.LocalityDescription, E.HabitatDescription, E.CollectionYear, E.CollectionMonth, E.CollectionDay, E.CollectionEndYear, E.CollectionEndMonth, E.CollectionEndDay FROM CollectionEvent E INNER JOIN CollectionSpecimen S ON S.CollectionEventID = E.CollectionEventID WHERE S.CollectionSpecimenID = @CollectionSpecimenID") { }
 
         /// <summary>
         /// VON and BIS are the collection date and its end as day.month.year, parts left out where
@@ -92,13 +103,19 @@ namespace IxreZa.DataSetFundTableAdapters
 
         private static string Date(params object[] Parts)
         {
-            return string.Join(".", Array.FindAll(Array.ConvertAll(Parts, P => P.ToString()), P => P.Length > 0));
+            List<string> Date = new List<string>();
+            foreach (object P in Parts)
+            {
+                if (P.ToString().Length > 0)
+                    Date.Add(P.ToString());
+            }
+            return string.Join(".", Date.ToArray());
         }
     }
 
     public class CollectionEventLocalisationTableAdapter : FundTableAdapter
     {
-        public CollectionEventLocalisationTableAdapter() : base("SELECT L.LocationAccuracy, L.Location1, L.Location2 FROM CollectionEventLocalisation L INNER JOIN CollectionSpecimen S ON S.CollectionEventID = L.CollectionEventID WHERE S.CollectionSpecimenID = @CollectionSpecimenID AND L.LocalisationSystemID = 3") { }
+        public CollectionEventLocalisationTableAdapter() : base("SELECT L.LocationAccuracy FROM CollectionEventLocalisation L INNER JOIN CollectionSpecimen S ON S.CollectionEventID = L.CollectionEventID WHERE S.CollectionSpecimenID = @CollectionSpecimenID AND L.LocalisationSystemID = 3") { }
     }
 
     public class CollectionEventLocalisationToponymTableAdapter : FundTableAdapter
@@ -108,7 +125,7 @@ namespace IxreZa.DataSetFundTableAdapters
 
     public class CollectionSpecimenTableAdapter : FundTableAdapter
     {
-        public CollectionSpecimenTableAdapter() : base("SELECT S.CollectionSpecimenID, S.CollectionEventID, D.ExternalDatasourceName, S.DataWithholdingReason FROM CollectionSpecimen S LEFT OUTER JOIN CollectionExternalDatasource D ON D.ExternalDatasourceID = S.ExternalDatasourceID WHERE S.CollectionSpecimenID = @CollectionSpecimenID") { }
+        public CollectionSpecimenTableAdapter() : base("SELECT D.ExternalDatasourceName, S.DataWithholdingReason FROM CollectionSpecimen S LEFT OUTER JOIN CollectionExternalDatasource D ON D.ExternalDatasourceID = S.ExternalDatasourceID WHERE S.CollectionSpecimenID = @CollectionSpecimenID") { }
     }
 
     public class CollectionAgentTableAdapter : FundTableAdapter
@@ -138,7 +155,7 @@ namespace IxreZa.DataSetFundTableAdapters
         /// </summary>
         private const string LinkToBIB = "https://daten.bayernflora.de/de/info_pflanzen.php?taxnr=";
 
-        public LastIdentificationTableAdapter() : base("SELECT I.CollectionSpecimenID, I.IdentificationUnitID, I.IdentificationSequence, I.TaxonomicName AS Taxon, I.NameURI, I.ResponsibleName, U.Notes, I.Notes AS IdentificationNotes, I.IdentificationQualifier FROM Identification I INNER JOIN IdentificationUnit U ON U.IdentificationUnitID = I.IdentificationUnitID WHERE I.IdentificationUnitID = @IdentificationUnitID AND I.IdentificationSequence = (SELECT MAX(X.IdentificationSequence) FROM Identification X WHERE X.IdentificationUnitID = I.IdentificationUnitID)") { }
+        public LastIdentificationTableAdapter() : base("SELECT I.IdentificationUnitID, I.IdentificationSequence, I.TaxonomicName AS Taxon, I.NameURI, I.ResponsibleName, U.Notes, I.Notes AS IdentificationNotes, I.IdentificationQualifier FROM Identification I INNER JOIN IdentificationUnit U ON U.IdentificationUnitID = I.IdentificationUnitID WHERE I.IdentificationUnitID = @IdentificationUnitID AND I.IdentificationSequence = (SELECT MAX(X.IdentificationSequence) FROM Identification X WHERE X.IdentificationUnitID = I.IdentificationUnitID)") { }
 
         public override int Fill(DataTable Table, int CollectionSpecimenID, int IdentificationUnitID)
         {
@@ -155,7 +172,7 @@ namespace IxreZa.DataSetFundTableAdapters
 
     public class IdentificationUnitAnalysis1TableAdapter : FundTableAdapter
     {
-        public IdentificationUnitAnalysis1TableAdapter() : base("SELECT A.AnalysisResult, A.ResponsibleName, A.Notes FROM IdentificationUnitAnalysis A WHERE A.IdentificationUnitID = @IdentificationUnitID AND A.AnalysisID = 2 AND CAST(A.AnalysisNumber AS int) = (SELECT MIN(CAST(X.AnalysisNumber AS int)) FROM IdentificationUnitAnalysis X WHERE X.IdentificationUnitID = A.IdentificationUnitID AND X.AnalysisID = 2)") { }
+        public IdentificationUnitAnalysis1TableAdapter() : base("SELECT A.AnalysisResult, A.ResponsibleName FROM IdentificationUnitAnalysis A WHERE A.IdentificationUnitID = @IdentificationUnitID AND A.AnalysisID = 2 AND CAST(A.AnalysisNumber AS int) = (SELECT MIN(CAST(X.AnalysisNumber AS int)) FROM IdentificationUnitAnalysis X WHERE X.IdentificationUnitID = A.IdentificationUnitID AND X.AnalysisID = 2)") { }
     }
 
     public class IdentificationUnitAnalysisTableAdapter : FundTableAdapter

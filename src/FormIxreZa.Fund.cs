@@ -260,6 +260,10 @@ namespace IxreZa
             this.NewStatus(true);
         }
 
+        /// <summary>
+        /// Enters the status chosen in comboBoxStatusNeu for the shown finding, or for every finding
+        /// selected in the list.
+        /// </summary>
         private void NewStatus(bool ForAll)
         {
             if (this.comboBoxStatusNeu.SelectedValue == null)

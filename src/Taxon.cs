@@ -11,6 +11,8 @@ namespace IxreZa
     /// </summary>
     public static class Taxon
     {
+        #region Taxa
+
         /// <summary>
         /// All names below the name in the hierarchy, at any depth.
         /// </summary>
@@ -50,10 +52,17 @@ namespace IxreZa
             return Synonyms;
         }
 
+        #endregion
+
+        #region Helper
+
+        /// <summary>
+        /// The NameID at the end of a name URI of the linked taxon names database.
+        /// </summary>
         private static bool NameID(string URI, out int ID)
         {
             ID = -1;
-            return URI != null && URI.StartsWith(Connection.TaxonNameUriBase) && int.TryParse(URI.Substring(Connection.TaxonNameUriBase.Length), out ID);
+            return URI.StartsWith(Connection.TaxonNameUriBase) && int.TryParse(URI.Substring(Connection.TaxonNameUriBase.Length), out ID);
         }
 
         private static DataTable Names(string SQL, int NameID)
@@ -62,5 +71,7 @@ namespace IxreZa
             Connection.FillTable(SQL, dt, false, new SqlParameter("@NameID", NameID));
             return dt;
         }
+
+        #endregion
     }
 }

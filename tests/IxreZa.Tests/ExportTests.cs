@@ -36,7 +36,7 @@ namespace IxreZa.Tests
                 Search(Main, "Anemone nemorosa L.", Synonyms: true, Hierarchy: true);
                 string File = null;
                 DataTable T = null;
-                D.Then(f => { File = ((DiversityWorkbench.Forms.FormTableContent)f).ExportFile; T = (DataTable)Dialogs.Find<DataGridView>(f).DataSource; f.DialogResult = DialogResult.OK; });
+                D.Then(f => { File = Dialogs.FindAll<Label>(f).Single(l => l.Text.StartsWith("Exportiert nach: ")).Text.Substring(17); T = (DataTable)Dialogs.Find<DataGridView>(f).DataSource; f.DialogResult = DialogResult.OK; });
                 Call(Main, "buttonExportSuche_Click");
                 Assert.Equal("101|102|103|106|110", Rows(T, "IdentificationUnitID"));
                 Assert.Equal("Schmid, Sepp:Maier, Maria:Huber, Hans", Rows(T.Select("IdentificationUnitID = 103").CopyToDataTable(), "Finder1", "Finder2", "Finder3"));

@@ -31,8 +31,7 @@ namespace DiversityWorkbench.Forms
             {
                 try
                 {
-                    this.ExportFile = this.Export(title, table);
-                    labelExport.Text = "Exportiert nach: " + this.ExportFile;
+                    labelExport.Text = "Exportiert nach: " + this.Export(title, table);
                 }
                 catch (Exception ex)
                 {
@@ -45,11 +44,6 @@ namespace DiversityWorkbench.Forms
         #endregion
 
         #region Export
-
-        /// <summary>
-        /// Path of the exported file; null without export or when the export failed.
-        /// </summary>
-        public string ExportFile { get; private set; }
 
         /// <summary>
         /// Writes a header line of column names and one line per row (tabs and line breaks in
