@@ -70,6 +70,16 @@ namespace IxreZa
             }
         }
 
+        /// <summary>
+        /// Empties every detail field and hides the withholding note once dataSetFund is cleared.
+        /// </summary>
+        private void ClearFund()
+        {
+            this.ClearFieldsWithoutRow(this);
+            this.labelDataWithhold.Visible = false;
+            this.buttonDataWithhold.Visible = false;
+        }
+
         private void linkLabelLinkToBiB_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             try

@@ -557,7 +557,7 @@ namespace IxreZa
         private void ResetFund()
         {
             this.dataSetFund.Clear();
-            this.ClearFieldsWithoutRow(this);
+            this.ClearFund();
             this.listBoxTaxa.DataSource = null;
             this.groupBoxDetails.Text = "Fund";
             if (this.comboBoxProject.SelectedIndex > -1 && this.comboBoxTaxon.SelectedIndex > -1) this.buttonSuche.Enabled = true;
@@ -600,7 +600,7 @@ namespace IxreZa
                     int.TryParse(((DataRowView)listBoxTaxa.SelectedItem)["IdentificationUnitID"].ToString(), out IdentificationUnitID);
 
                 dataSetFund.Clear();
-                this.ClearFieldsWithoutRow(this);
+                this.ClearFund();
                 groupBoxDetails.Text = "Fund";
 
                 DataRowView drv = (DataRowView)comboBoxTaxon.SelectedItem;

@@ -195,6 +195,7 @@ namespace IxreZa.Tests
 
                 Call(Main, "comboBoxProject_SelectionChangeCommitted");
                 Assert.Equal("Fund", Field<GroupBox>(Main, "groupBoxDetails").Text);
+                Assert.False(Withheld.Visible);
                 Assert.Equal("", Field<TextBox>(Main, "textBoxLocality").Text + Field<TextBox>(Main, "textBoxReference").Text + Field<TextBox>(Main, "textBoxLastIdent").Text);
             });
         }
