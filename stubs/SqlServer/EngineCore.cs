@@ -32,7 +32,6 @@ namespace SqlServer
         internal readonly object Sync = new object();
         public string DataFolder { get; private set; }
         public string SeedFolder { get; private set; }
-        int nextSession = 50;
 
         public Engine(string dataFolder, string seedFolder = null)
         {
@@ -124,7 +123,7 @@ namespace SqlServer
             if (string.IsNullOrEmpty(database)) database = row != null && !string.IsNullOrEmpty(row[2]) ? row[2] : DefaultDatabase;
             string db = DatabaseName(database);
             if (db == null) throw new SqlError(4060, 11, "Cannot open database \"" + database + "\" requested by the login. The login failed.");
-            lock (Sync) return new Session(this, name, db, nextSession++);
+            lock (Sync) return new Session(this, name, db);
         }
     }
 }

@@ -29,14 +29,13 @@ namespace SqlServer
         public string Login { get; private set; }
         public string CurrentDatabase { get; private set; }
         internal Engine Engine { get { return engine; } }
-        internal int Id { get; private set; }
         internal object Identity;
         internal int RowCount;
         internal SqlError LastError;
 
-        internal Session(Engine engine, string login, string database, int id)
+        internal Session(Engine engine, string login, string database)
         {
-            this.engine = engine; Login = login; loginDb = database; Id = id;
+            this.engine = engine; Login = login; loginDb = database;
             con = new SqliteConnection("Data Source=:memory:");
             con.Open();
             Raw("PRAGMA busy_timeout = 10000");
@@ -222,7 +221,6 @@ namespace SqlServer
             if (first.Is("exec") || first.Is("execute")) { Exec(toks); return; }
             if (first.Is("print") || first.Is("set")) return;
             if (first.Is("return")) throw new ReturnSignal();
-            if (first.Is("truncate") && toks.Count > 2) toks = new[] { new Tok(TK.Word, "DELETE"), new Tok(TK.Word, "FROM") }.Concat(toks.Skip(2)).ToList();
             var rw = new TSqlRewriter(this).Rewrite(toks);
             if (WriteKinds.Contains(rw.Kind) && rw.TargetDb != "temp" && !HasAnyRole())
             {

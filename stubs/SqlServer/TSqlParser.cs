@@ -20,7 +20,7 @@ namespace SqlServer
     {
         static readonly HashSet<string> Starters = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
         { "select", "insert", "update", "delete", "declare", "set", "while", "if", "begin", "end", "else", "create", "use",
-          "exec", "execute", "drop", "print", "return", "truncate", "alter", "break", "continue", "commit", "rollback" };
+          "exec", "execute", "drop", "print", "return", "alter", "break", "continue", "commit", "rollback" };
 
         readonly List<Tok> t; int p;
         TSqlParser(List<Tok> toks) { t = toks; }

@@ -25,11 +25,11 @@ namespace SqlServer
         { "on", "where", "inner", "left", "right", "full", "outer", "cross", "join", "group", "order", "having", "union", "with", "set",
           "as", "select", "from", "values", "limit", "except", "intersect", "natural", "using", "default", "output", "and", "or", "when", "then", "else", "end" };
         static readonly HashSet<string> TextFuncs = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
-        { "substring", "substr", "left", "right", "ltrim", "rtrim", "trim", "upper", "lower", "replace", "char", "nchar", "concat", "user_name",
-          "suser_sname", "suser_name", "db_name", "str", "format", "stuff", "replicate", "space", "quotename", "error_message" };
+        { "substring", "substr", "right", "ltrim", "rtrim", "trim", "upper", "lower", "replace", "char", "nchar", "concat", "user_name",
+          "suser_sname", "suser_name", "str", "format", "stuff", "replicate", "space", "quotename", "error_message" };
         static readonly HashSet<string> NumFuncs = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
-        { "len", "count", "count_big", "datalength", "charindex", "year", "month", "day", "datediff", "abs", "round", "floor", "ceiling",
-          "row_number", "rank", "dense_rank", "scope_identity", "is_rolemember", "sum", "avg", "error_number" };
+        { "len", "count", "count_big", "year", "month", "day", "datediff", "abs", "round", "floor", "ceiling",
+          "row_number", "scope_identity", "is_rolemember", "sum", "avg", "error_number" };
 
         readonly Session s;
         List<Tok> a;
@@ -471,9 +471,9 @@ namespace SqlServer
                 string f = x.T.ToLowerInvariant();
                 if (f == "cast") { int asIdx = LastTopAs(from + 1, exprEnd - 1); if (asIdx > 0) t = NetType(a[asIdx + 1].T); }
                 else if (f == "convert") t = NetType(a[from + 2].T);
-                else if (f == "count" || f == "len" || f == "is_rolemember" || f == "charindex" || f == "datalength") t = typeof(int);
-                else if (f == "row_number" || f == "count_big" || f == "rank" || f == "dense_rank" || f == "scope_identity") t = typeof(long);
-                else if (f == "getdate" || f == "sysdatetime" || f == "getutcdate") t = typeof(DateTime);
+                else if (f == "count" || f == "len" || f == "is_rolemember") t = typeof(int);
+                else if (f == "row_number" || f == "count_big" || f == "scope_identity") t = typeof(long);
+                else if (f == "getdate" || f == "sysdatetime") t = typeof(DateTime);
                 else if (TextFuncs.Contains(f)) t = typeof(string);
             }
             else if (exprEnd - from == 1)
@@ -701,10 +701,8 @@ namespace SqlServer
                     case "count_big": a[i] = new Tok(TK.Word, "count"); break;
                     case "getdate": case "sysdatetime":
                         Replace(i, close, new Tok(TK.Raw, "datetime('now','localtime')")); break;
-                    case "getutcdate": Replace(i, close, new Tok(TK.Raw, "datetime('now')")); break;
-                    case "user_name": case "suser_sname": case "suser_name": case "original_login":
+                    case "user_name": case "suser_sname": case "suser_name":
                         Replace(i, close, new Tok(TK.Str, s.Login, 'S')); break;
-                    case "db_name": Replace(i, close, new Tok(TK.Str, s.CurrentDatabase, 'S')); break;
                     case "is_rolemember":
                         {
                             var arg = a[i + 2];
@@ -720,33 +718,16 @@ namespace SqlServer
                             int asIdx = LastTopAs(i + 1, close);
                             if (asIdx < 0) break;
                             a.RemoveRange(asIdx + 1, close - asIdx - 1);
-                            a.Insert(asIdx + 1, new Tok(TK.Word, SqliteType(TypeName(asIdx + 1, close))));
+                            a.Insert(asIdx + 1, new Tok(TK.Word, SqliteType(TypeName(asIdx + 1))));
                             break;
                         }
                     case "convert": ConvertCall(i, close); break;
-                    case "charindex":
-                        {
-                            var args = Args(i + 1, close);
-                            if (args.Count != 2) break;
-                            var res = new List<Tok> { new Tok(TK.Word, "instr"), new Tok(TK.Op, "(") };
-                            res.AddRange(args[1]); res.Add(new Tok(TK.Op, ",")); res.AddRange(args[0]); res.Add(new Tok(TK.Op, ")"));
-                            a.RemoveRange(i, close - i + 1); a.InsertRange(i, res);
-                            break;
-                        }
-                    case "left":
-                        {
-                            var args = Args(i + 1, close);
-                            if (args.Count != 2) break;
-                            a[i] = new Tok(TK.Word, "substr");
-                            a.InsertRange(i + 2 + args[0].Count + 1, new[] { new Tok(TK.Num, "1"), new Tok(TK.Op, ",") });
-                            break;
-                        }
                 }
             }
         }
 
-        /// <summary>Type name between from and to, original text as written: varchar(10) etc.</summary>
-        string TypeName(int from, int to)
+        /// <summary>Type name at from, as written, without a length: varchar of varchar(10) etc.</summary>
+        string TypeName(int from)
         {
             var t = a[from];
             return t.T;
@@ -823,9 +804,6 @@ namespace SqlServer
                         case "@@identity": a[i] = new Tok(TK.Raw, s.Identity == null ? "NULL" : s.Identity.ToString()); break;
                         case "@@rowcount": a[i] = new Tok(TK.Num, s.RowCount.ToString()); break;
                         case "@@error": case "@@trancount": a[i] = new Tok(TK.Num, "0"); break;
-                        case "@@spid": a[i] = new Tok(TK.Num, s.Id.ToString()); break;
-                        case "@@version": a[i] = new Tok(TK.Str, "Microsoft SQL Server (IxreZa test stand-in on SQLite)"); break;
-                        case "@@servername": a[i] = new Tok(TK.Str, "localhost"); break;
                         default: throw new SqlError(137, 15, "Must declare the scalar variable \"" + x.T + "\".");
                     }
                     continue;
