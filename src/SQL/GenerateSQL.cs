@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
-using System.Linq;
 
 namespace IxreZa.SQL
 {
@@ -11,6 +10,29 @@ namespace IxreZa.SQL
     /// </summary>
     public class GenerateSQL
     {
+        #region Parameters
+
+        /// <summary>
+        /// The option the query is built for.
+        /// </summary>
+        private Option _Option;
+
+        /// <summary>
+        /// The window that is told of every change of the option.
+        /// </summary>
+        private readonly iSQL _Interface;
+
+        #endregion
+
+        #region Construction
+
+        public GenerateSQL(iSQL Interface)
+        {
+            this._Interface = Interface;
+        }
+
+        #endregion
+
         #region Option
 
         /// <summary>
@@ -18,23 +40,13 @@ namespace IxreZa.SQL
         /// </summary>
         public enum Option { Funde, Quadranten, Taxa }
 
-        private Option _Option;
-        private readonly iSQL _Interface;
-
-        public GenerateSQL(iSQL Interface)
-        {
-            this._Interface = Interface;
-        }
-
-        public Option CurrentOption { get { return this._Option; } }
-
         /// <summary>
         /// Changes the option and passes it on to the window, which builds the query again.
         /// </summary>
         public void setOption(Option option)
         {
             this._Option = option;
-            if (this._Interface != null) this._Interface.UpdateOption(option);
+            this._Interface.UpdateOption(option);
         }
 
         #endregion
@@ -98,12 +110,12 @@ namespace IxreZa.SQL
         /// </summary>
         private static string In(string Column, string Prefix, IList<string> Values, List<SqlParameter> Parameters)
         {
-            if (Values == null || Values.Count == 0) return "";
+            if (Values.Count == 0) return "";
             List<string> Names = new List<string>();
             for (int i = 0; i < Values.Count; i++)
             {
                 Names.Add(Prefix + i.ToString());
-                Parameters.Add(new SqlParameter(Prefix + i.ToString(), Values[i] ?? ""));
+                Parameters.Add(new SqlParameter(Prefix + i.ToString(), Values[i]));
             }
             return " AND " + Column + " IN (" + string.Join(", ", Names) + ")";
         }
@@ -113,7 +125,10 @@ namespace IxreZa.SQL
         /// </summary>
         public static string Text(string SQL, IEnumerable<SqlParameter> Parameters)
         {
-            return SQL + "\r\n\r\n" + string.Join("\r\n", Parameters.Select(p => "-- " + p.ParameterName + " = " + p.Value.ToString()));
+            List<string> Lines = new List<string>();
+            foreach (SqlParameter p in Parameters)
+                Lines.Add("-- " + p.ParameterName + " = " + p.Value.ToString());
+            return SQL + "\r\n\r\n" + string.Join("\r\n", Lines);
         }
 
         #endregion
