@@ -4,7 +4,6 @@ using System.Collections.Specialized;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 
 namespace IxreZa
@@ -17,6 +16,31 @@ namespace IxreZa
         /// The legend of the last map, shown again by buttonMapLegende.
         /// </summary>
         private string _MapLegende;
+
+        /// <summary>
+        /// One row of an export per TK quadrant (and, in the Sippen export, per Sippe).
+        /// </summary>
+        private class QuadrantRow
+        {
+            public string TK;
+            public string Quadrant;
+            /// <summary>
+            /// In the Sippen export: NameID and name of the Sippe and its number of findings
+            /// (0, "" and 0 in the exports by quadrant only).
+            /// </summary>
+            public int NameID;
+            public string Sippe;
+            public int Funde;
+            /// <summary>
+            /// In the exports by quadrant only: the findings of the quadrant.
+            /// </summary>
+            public List<DataRow> Findings;
+            /// <summary>
+            /// Position in the order in which the rows were found; keeps that order among rows
+            /// that sort equal.
+            /// </summary>
+            public int Index;
+        }
 
         #endregion
 
@@ -70,26 +94,29 @@ namespace IxreZa
                 Dictionary<int, Sippe> Sippen = new Dictionary<int, Sippe>();
                 foreach (int ID in Names.Keys)
                 {
-                    Sippe S = new Sippe { NameID = ID, AcceptedNameID = Accepted[ID], SubNameIDs = new List<int>() };
-                    for (int i = -1; i < S.SubNameIDs.Count; i++)
-                    {
-                        int Parent = i < 0 ? S.AcceptedNameID : S.SubNameIDs[i];
-                        if (Children.ContainsKey(Parent))
-                            foreach (int Child in Children[Parent])
-                                if (Child != S.AcceptedNameID && !S.SubNameIDs.Contains(Child)) S.SubNameIDs.Add(Child);
-                    }
+                    Sippe S = new Sippe();
+                    S.NameID = ID;
+                    S.AcceptedNameID = Accepted[ID];
+                    S.SubNameIDs = SubNameIDs(S.AcceptedNameID, Children);
                     Sippen[ID] = S;
                 }
                 // The accepted names a name is counted for: its own and those it is a sub-name of.
                 Dictionary<int, List<int>> CountedFor = new Dictionary<int, List<int>>();
-                foreach (Sippe S in Sippen.Values.Where(s => s.NameID == s.AcceptedNameID))
-                    foreach (int ID in new int[] { S.NameID }.Concat(S.SubNameIDs))
+                foreach (Sippe S in Sippen.Values)
+                {
+                    if (S.NameID != S.AcceptedNameID) continue;
+                    List<int> IDs = new List<int>();
+                    IDs.Add(S.NameID);
+                    IDs.AddRange(S.SubNameIDs);
+                    foreach (int ID in IDs)
                     {
                         if (!CountedFor.ContainsKey(ID)) CountedFor[ID] = new List<int>();
                         CountedFor[ID].Add(S.NameID);
                     }
+                }
 
-                Dictionary<Tuple<string, string, int>, int> Counts = new Dictionary<Tuple<string, string, int>, int>();
+                Dictionary<string, QuadrantRow> Counts = new Dictionary<string, QuadrantRow>();
+                List<QuadrantRow> Rows = new List<QuadrantRow>();
                 foreach (DataRow R in dtFunde.Rows)
                 {
                     int NameID;
@@ -100,8 +127,21 @@ namespace IxreZa
                         continue;
                     foreach (int SippeID in CountedFor[Sippen[NameID].AcceptedNameID])
                     {
-                        Tuple<string, string, int> Key = Tuple.Create(R["TK"].ToString(), Quadrant(R["Quadrant"]), SippeID);
-                        Counts[Key] = (Counts.ContainsKey(Key) ? Counts[Key] : 0) + Convert.ToInt32(R["Funde"]);
+                        string TK = R["TK"].ToString();
+                        string Q = Quadrant(R["Quadrant"]);
+                        string Key = QuadrantKey(TK, Q, SippeID);
+                        if (!Counts.ContainsKey(Key))
+                        {
+                            QuadrantRow C = new QuadrantRow();
+                            C.TK = TK;
+                            C.Quadrant = Q;
+                            C.NameID = SippeID;
+                            C.Sippe = Names[SippeID];
+                            C.Index = Rows.Count;
+                            Counts[Key] = C;
+                            Rows.Add(C);
+                        }
+                        Counts[Key].Funde += Convert.ToInt32(R["Funde"]);
                     }
                 }
 
@@ -111,13 +151,35 @@ namespace IxreZa
                 T.Columns.Add("Sippe", typeof(string));
                 T.Columns.Add("NameID", typeof(int));
                 T.Columns.Add("Funde", typeof(int));
-                foreach (KeyValuePair<Tuple<string, string, int>, int> KV in Counts.OrderBy(c => c.Key.Item1).ThenBy(c => c.Key.Item2).ThenBy(c => Names[c.Key.Item3]))
-                    T.Rows.Add(KV.Key.Item1, KV.Key.Item2, Names[KV.Key.Item3], KV.Key.Item3, KV.Value);
+                Rows.Sort(new Comparison<QuadrantRow>(CompareQuadrantRows));
+                foreach (QuadrantRow C in Rows)
+                    T.Rows.Add(C.TK, C.Quadrant, C.Sippe, C.NameID, C.Funde);
                 this.Cursor = Cursors.Default;
                 this.ShowExport("Sippen " + this.comboBoxProject.Text, "Sippen je Quadrant aus " + this.comboBoxProject.Text, T);
             }
             catch (Exception ex) { DiversityWorkbench.ExceptionHandling.WriteToErrorLogFile(ex); }
             this.Cursor = Cursors.Default;
+        }
+
+        /// <summary>
+        /// The names below an accepted name at any depth, level by level. The loop walks the list
+        /// while it grows: index -1 stands for the accepted name itself, every further index for a
+        /// sub-name found so far, and the children of that name are appended unless they are the
+        /// accepted name or already in the list. So each sub-name is taken once, and the walk ends
+        /// even where the hierarchy leads back to a name already found.
+        /// </summary>
+        /// <param name="Children">The child NameIDs of each parent NameID</param>
+        private static List<int> SubNameIDs(int AcceptedNameID, Dictionary<int, List<int>> Children)
+        {
+            List<int> IDs = new List<int>();
+            for (int i = -1; i < IDs.Count; i++)
+            {
+                int Parent = i < 0 ? AcceptedNameID : IDs[i];
+                if (Children.ContainsKey(Parent))
+                    foreach (int Child in Children[Parent])
+                        if (Child != AcceptedNameID && !IDs.Contains(Child)) IDs.Add(Child);
+            }
+            return IDs;
         }
 
         /// <summary>
@@ -137,9 +199,12 @@ namespace IxreZa
                     if (URI.StartsWith(Connection.TaxonNameUriBase) && int.TryParse(URI.Substring(Connection.TaxonNameUriBase.Length), out NameID))
                         Parameters.Add(new SqlParameter("@N" + Parameters.Count.ToString(), NameID));
                 }
+                List<string> ParameterNames = new List<string>();
+                foreach (SqlParameter P in Parameters)
+                    ParameterNames.Add(P.ParameterName);
                 DataTable dtNames = new DataTable();
                 if (Parameters.Count > 0
-                    && !Connection.FillTable("SELECT N.NameID, N.TaxonNameCache AS TaxonName FROM " + Connection.TaxonNamesDatabase + "[TaxonName] N WHERE N.NameID IN (" + string.Join(", ", Parameters.Select(p => p.ParameterName)) + ")",
+                    && !Connection.FillTable("SELECT N.NameID, N.TaxonNameCache AS TaxonName FROM " + Connection.TaxonNamesDatabase + "[TaxonName] N WHERE N.NameID IN (" + string.Join(", ", ParameterNames.ToArray()) + ")",
                         dtNames, true, Parameters.ToArray()))
                     return;
 
@@ -149,8 +214,19 @@ namespace IxreZa
                 T.Columns.Add("Funde", typeof(int));
                 foreach (string URI in this._TaxaURIs)
                 {
-                    DataRow Name = dtNames.Rows.Cast<DataRow>().FirstOrDefault(R => Connection.TaxonNameUriBase + R["NameID"].ToString() == URI);
-                    T.Rows.Add(Name == null ? "" : Name["TaxonName"].ToString(), URI, dtSearch.Rows.Cast<DataRow>().Count(R => R["NameURI"].ToString() == URI));
+                    DataRow Name = null;
+                    foreach (DataRow R in dtNames.Rows)
+                    {
+                        if (Connection.TaxonNameUriBase + R["NameID"].ToString() == URI)
+                        {
+                            Name = R;
+                            break;
+                        }
+                    }
+                    int Funde = 0;
+                    foreach (DataRow R in dtSearch.Rows)
+                        if (R["NameURI"].ToString() == URI) Funde++;
+                    T.Rows.Add(Name == null ? "" : Name["TaxonName"].ToString(), URI, Funde);
                 }
                 this.ShowExport("Taxa " + this.comboBoxProject.Text, "Taxa der Suche nach " + this.comboBoxTaxon.Text + " aus " + this.comboBoxProject.Text, T);
             }
@@ -206,22 +282,62 @@ namespace IxreZa
                 T.Columns.Add("Erstes_Jahr", typeof(int));
                 T.Columns.Add("Letztes_Jahr", typeof(int));
             }
-            var Quadrants = dtSearch.Rows.Cast<DataRow>()
-                .Where(R => R["TK"].ToString().Length > 0 && (Stati == null || Stati.Count == 0 || Stati.Contains(R["AnalysisResult"].ToString())))
-                .GroupBy(R => Tuple.Create(R["TK"].ToString(), Quadrant(R["Quadrant"])))
-                .OrderBy(G => G.Key.Item1).ThenBy(G => G.Key.Item2);
-            foreach (var G in Quadrants)
+            Dictionary<string, QuadrantRow> Groups = new Dictionary<string, QuadrantRow>();
+            List<QuadrantRow> Quadrants = new List<QuadrantRow>();
+            foreach (DataRow F in dtSearch.Rows)
+            {
+                if (F["TK"].ToString().Length > 0 && (Stati == null || Stati.Count == 0 || Stati.Contains(F["AnalysisResult"].ToString())))
+                {
+                    string TK = F["TK"].ToString();
+                    string Q = Quadrant(F["Quadrant"]);
+                    string Key = QuadrantKey(TK, Q, 0);
+                    if (!Groups.ContainsKey(Key))
+                    {
+                        QuadrantRow G = new QuadrantRow();
+                        G.TK = TK;
+                        G.Quadrant = Q;
+                        G.Sippe = "";
+                        G.Findings = new List<DataRow>();
+                        G.Index = Quadrants.Count;
+                        Groups[Key] = G;
+                        Quadrants.Add(G);
+                    }
+                    Groups[Key].Findings.Add(F);
+                }
+            }
+            Quadrants.Sort(new Comparison<QuadrantRow>(CompareQuadrantRows));
+            foreach (QuadrantRow G in Quadrants)
             {
                 DataRow R = T.NewRow();
-                R["TK"] = G.Key.Item1;
-                R["Quadrant"] = G.Key.Item2;
-                R["Funde"] = G.Count();
-                R["Status"] = string.Join(", ", G.Select(F => F["AnalysisResult"].ToString()).Where(S => S.Length > 0).Distinct().OrderBy(S => S));
-                List<int> Jahre = G.Where(F => F["CollectionYear"] != DBNull.Value).Select(F => Convert.ToInt32(F["CollectionYear"])).ToList();
+                R["TK"] = G.TK;
+                R["Quadrant"] = G.Quadrant;
+                R["Funde"] = G.Findings.Count;
+                // The distinct status values, each put in behind those that sort before or equal to
+                // it, so equal ones keep the order in which they were found.
+                List<string> Status = new List<string>();
+                foreach (DataRow F in G.Findings)
+                {
+                    string S = F["AnalysisResult"].ToString();
+                    if (S.Length == 0 || Status.Contains(S)) continue;
+                    int Position = Status.Count;
+                    while (Position > 0 && string.Compare(Status[Position - 1], S) > 0) Position--;
+                    Status.Insert(Position, S);
+                }
+                R["Status"] = string.Join(", ", Status.ToArray());
+                List<int> Jahre = new List<int>();
+                foreach (DataRow F in G.Findings)
+                    if (F["CollectionYear"] != DBNull.Value) Jahre.Add(Convert.ToInt32(F["CollectionYear"]));
                 if (Years && Jahre.Count > 0)
                 {
-                    R["Erstes_Jahr"] = Jahre.Min();
-                    R["Letztes_Jahr"] = Jahre.Max();
+                    int Erstes = Jahre[0];
+                    int Letztes = Jahre[0];
+                    foreach (int Jahr in Jahre)
+                    {
+                        if (Jahr < Erstes) Erstes = Jahr;
+                        if (Jahr > Letztes) Letztes = Jahr;
+                    }
+                    R["Erstes_Jahr"] = Erstes;
+                    R["Letztes_Jahr"] = Letztes;
                 }
                 T.Rows.Add(R);
             }
@@ -238,6 +354,33 @@ namespace IxreZa
             return Q.Length > 0 ? Q.Substring(0, 1) : "";
         }
 
+        /// <summary>
+        /// The dictionary key of a TK quadrant and Sippe (NameID 0 without Sippe). Quadrant has
+        /// at most one character; its length in front of it keeps e.g. TK '12' without quadrant
+        /// apart from TK '2' with quadrant '1', whatever characters TK holds.
+        /// </summary>
+        private static string QuadrantKey(string TK, string Quadrant, int NameID)
+        {
+            return NameID.ToString() + "|" + Quadrant.Length.ToString() + Quadrant + TK;
+        }
+
+        /// <summary>
+        /// Sort order of the export rows: TK, Quadrant, Sippe (as text in the current culture), and
+        /// among equal rows the order in which they were found.
+        /// </summary>
+        private static int CompareQuadrantRows(QuadrantRow A, QuadrantRow B)
+        {
+            int C = string.Compare(A.TK, B.TK);
+            if (C == 0) C = string.Compare(A.Quadrant, B.Quadrant);
+            if (C == 0) C = string.Compare(A.Sippe, B.Sippe);
+            if (C == 0) C = A.Index.CompareTo(B.Index);
+            return C;
+        }
+
+        /// <summary>
+        /// Shows the table in the table window of DiversityWorkbench, which also exports it to a
+        /// text file.
+        /// </summary>
         private void ShowExport(string Title, string Header, DataTable T)
         {
             DiversityWorkbench.Forms.FormTableContent FE = new DiversityWorkbench.Forms.FormTableContent(Title, Header, T, true);
@@ -263,7 +406,12 @@ namespace IxreZa
                 this._DtMap = this.QuadrantTable(dtSearch, "Karte_" + this.comboBoxProject.Text.Replace(" ", "_"), Stati, false);
                 string Marks = "Funde von " + this.comboBoxTaxon.Text;
                 if (Stati != null && Stati.Count > 0)
-                    Marks += " (Status: " + string.Join(", ", Stati.Cast<string>().Select(S => S.Length == 0 ? "ohne" : S)) + ")";
+                {
+                    List<string> Status = new List<string>();
+                    foreach (string S in Stati)
+                        Status.Add(S.Length == 0 ? "ohne" : S);
+                    Marks += " (Status: " + string.Join(", ", Status.ToArray()) + ")";
+                }
                 FormKarte f = new FormKarte(this._DtMap, this.MapColor(), Marks);
                 this._MapLegende = f.Legende;
                 f.ShowDialog();
@@ -311,19 +459,39 @@ namespace IxreZa
             {
                 DataTable dt = SQL.FormSQL.Stati();
                 StringCollection Stati = Properties.Settings.Default.MapStati ?? new StringCollection();
-                Form f = new Form { Text = "Einschränkungen für Taxa", Size = new Size(340, 320), StartPosition = FormStartPosition.CenterParent, MinimizeBox = false, MaximizeBox = false, ShowInTaskbar = false };
-                CheckedListBox list = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true, IntegralHeight = false };
+                Form f = new Form();
+                f.Text = "Einschränkungen für Taxa";
+                f.Size = new Size(340, 320);
+                f.StartPosition = FormStartPosition.CenterParent;
+                f.MinimizeBox = false;
+                f.MaximizeBox = false;
+                f.ShowInTaskbar = false;
+                CheckedListBox list = new CheckedListBox();
+                list.Dock = DockStyle.Fill;
+                list.CheckOnClick = true;
+                list.IntegralHeight = false;
                 foreach (DataRow R in dt.Rows)
                     list.Items.Add(R["DisplayText"].ToString(), Stati.Contains(R["AnalysisResult"].ToString()));
-                FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true, FlowDirection = FlowDirection.RightToLeft };
-                Button buttonCancel = new Button { Text = "Abbrechen", DialogResult = DialogResult.Cancel };
-                Button buttonOK = new Button { Text = "OK", DialogResult = DialogResult.OK };
+                FlowLayoutPanel buttons = new FlowLayoutPanel();
+                buttons.Dock = DockStyle.Bottom;
+                buttons.AutoSize = true;
+                buttons.FlowDirection = FlowDirection.RightToLeft;
+                Button buttonCancel = new Button();
+                buttonCancel.Text = "Abbrechen";
+                buttonCancel.DialogResult = DialogResult.Cancel;
+                Button buttonOK = new Button();
+                buttonOK.Text = "OK";
+                buttonOK.DialogResult = DialogResult.OK;
                 buttons.Controls.Add(buttonCancel);
                 buttons.Controls.Add(buttonOK);
                 f.AcceptButton = buttonOK;
                 f.CancelButton = buttonCancel;
+                Label label = new Label();
+                label.Dock = DockStyle.Top;
+                label.AutoSize = true;
+                label.Text = "Status der Funde, die die Karte zeigt (keiner gewählt: alle)";
                 f.Controls.Add(list);
-                f.Controls.Add(new Label { Dock = DockStyle.Top, AutoSize = true, Text = "Status der Funde, die die Karte zeigt (keiner gewählt: alle)" });
+                f.Controls.Add(label);
                 f.Controls.Add(buttons);
                 if (f.ShowDialog() == DialogResult.OK)
                 {

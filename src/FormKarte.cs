@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 
 namespace IxreZa
@@ -20,20 +19,28 @@ namespace IxreZa
         /// Size of a quadrant in pixels; a TK25 sheet is 2 x 2 quadrants.
         /// </summary>
         private const int Cell = 8;
+        /// <summary>
+        /// Room left of the grid for the row numbers and above it for title and column numbers.
+        /// </summary>
         private const int MarginLeft = 24;
         private const int MarginTop = 34;
 
         private readonly PictureBox pictureBox;
 
+        private string _Legende;
+
         /// <summary>
         /// The legend of the map as text: colour, what it marks, counts.
         /// </summary>
-        internal string Legende { get; private set; }
+        internal string Legende { get { return this._Legende; } }
 
         #endregion
 
         #region Construction
 
+        /// <summary>
+        /// Draws the map at once; the window is as large as the drawing.
+        /// </summary>
         /// <param name="dtMap">One row per quadrant: TK (sheet, e.g. '7835'), Quadrant ('1'..'4'), Funde (count)</param>
         /// <param name="color">Colour of the quadrants with findings</param>
         /// <param name="marks">What the coloured quadrants mark, e.g. the taxon of the search</param>
@@ -41,7 +48,10 @@ namespace IxreZa
         {
             this.Text = "Karte - " + marks;
             this.StartPosition = FormStartPosition.CenterParent;
-            this.pictureBox = new PictureBox { Dock = DockStyle.Fill, SizeMode = PictureBoxSizeMode.Zoom, BackColor = Color.White };
+            this.pictureBox = new PictureBox();
+            this.pictureBox.Dock = DockStyle.Fill;
+            this.pictureBox.SizeMode = PictureBoxSizeMode.Zoom;
+            this.pictureBox.BackColor = Color.White;
             this.Controls.Add(this.pictureBox);
             this.pictureBox.Image = this.Draw(dtMap, color, marks);
             this.ClientSize = this.pictureBox.Image.Size;
@@ -58,7 +68,17 @@ namespace IxreZa
         private static List<string> Blaetter()
         {
             string File = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Karten", "TK25_Bayern.txt");
-            return System.IO.File.ReadAllLines(File).Select(l => l.Trim()).Where(l => l.Length == 4 && l.All(char.IsDigit)).Distinct().ToList();
+            List<string> Sheets = new List<string>();
+            foreach (string Line in System.IO.File.ReadAllLines(File))
+            {
+                string S = Line.Trim();
+                if (S.Length != 4 || Sheets.Contains(S)) continue;
+                bool Digits = true;
+                foreach (char c in S)
+                    if (!char.IsDigit(c)) Digits = false;
+                if (Digits) Sheets.Add(S);
+            }
+            return Sheets;
         }
 
         /// <summary>
@@ -68,10 +88,19 @@ namespace IxreZa
         private Bitmap Draw(DataTable dtMap, Color color, string marks)
         {
             List<string> Sheets = Blaetter();
-            int MinRow = Sheets.Min(s => int.Parse(s.Substring(0, 2)));
-            int MaxRow = Sheets.Max(s => int.Parse(s.Substring(0, 2)));
-            int MinCol = Sheets.Min(s => int.Parse(s.Substring(2, 2)));
-            int MaxCol = Sheets.Max(s => int.Parse(s.Substring(2, 2)));
+            int MinRow = int.Parse(Sheets[0].Substring(0, 2));
+            int MaxRow = MinRow;
+            int MinCol = int.Parse(Sheets[0].Substring(2, 2));
+            int MaxCol = MinCol;
+            foreach (string S in Sheets)
+            {
+                int Row = int.Parse(S.Substring(0, 2));
+                int Col = int.Parse(S.Substring(2, 2));
+                if (Row < MinRow) MinRow = Row;
+                if (Row > MaxRow) MaxRow = Row;
+                if (Col < MinCol) MinCol = Col;
+                if (Col > MaxCol) MaxCol = Col;
+            }
             int MapWidth = MarginLeft + (MaxCol - MinCol + 1) * 2 * Cell + 10;
             int MapHeight = (MaxRow - MinRow + 1) * 2 * Cell;
 
@@ -90,10 +119,10 @@ namespace IxreZa
             {
                 "Farbe " + ColorName + ": Quadrant mit Fund(en)",
                 "Markiert: " + marks,
-                "Quadranten mit Funden: " + dtMap.Rows.Count.ToString() + " (außerhalb Bayerns, nicht dargestellt: " + Outside.ToString() + ")",
+                "Quadranten mit Funden: " + dtMap.Rows.Count.ToString() + " (ausserhalb Bayerns, nicht dargestellt: " + Outside.ToString() + ")",
                 "Funde: " + Funde.ToString()
             };
-            this.Legende = string.Join("\r\n", Lines);
+            this._Legende = string.Join("\r\n", Lines);
 
             string Title = "TK25-Quadranten Bayern: " + marks;
             using (Font F = new Font(FontFamily.GenericSansSerif, 7))
