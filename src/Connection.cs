@@ -329,19 +329,36 @@ namespace IxreZa
         }
 
         /// <summary>
+        /// The TK25 sheets of Bavaria as four-digit numbers (row, column), read from the list in
+        /// the program's Karten folder; the comment line is skipped.
+        /// </summary>
+        public static List<string> BayernBlaetter()
+        {
+            string File = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Karten", "TK25_Bayern.txt");
+            List<string> Sheets = new List<string>();
+            foreach (string Line in System.IO.File.ReadAllLines(File))
+            {
+                string S = Line.Trim();
+                if (S.Length != 4 || Sheets.Contains(S)) continue;
+                bool Digits = true;
+                foreach (char c in S)
+                    if (!char.IsDigit(c)) Digits = false;
+                if (Digits) Sheets.Add(S);
+            }
+            return Sheets;
+        }
+
+        /// <summary>
         /// Bavaria's TK25 sheets and their quadrants, quoted and separated by commas, e.g. '7835',
-        /// '78351', read from the list in the program's Karten folder.
+        /// '78351'.
         /// </summary>
         public static string SqlBayernQuadranten()
         {
             if (_SqlBayernQuadranten == null)
             {
                 List<string> Quadranten = new List<string>();
-                string File = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Karten", "TK25_Bayern.txt");
-                foreach (string Line in System.IO.File.ReadAllLines(File))
+                foreach (string TK in BayernBlaetter())
                 {
-                    string TK = Line.Trim();
-                    if (TK.Length != 4) continue;
                     Quadranten.Add("'" + TK + "'");
                     for (int q = 1; q <= 4; q++)
                         Quadranten.Add("'" + TK + q.ToString() + "'");

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
-using System.IO;
 using System.Windows.Forms;
 
 namespace IxreZa
@@ -62,32 +61,12 @@ namespace IxreZa
         #region Map
 
         /// <summary>
-        /// The TK25 sheets of Bavaria as four-digit numbers (row, column); the comment line is
-        /// skipped.
-        /// </summary>
-        private static List<string> Blaetter()
-        {
-            string File = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Karten", "TK25_Bayern.txt");
-            List<string> Sheets = new List<string>();
-            foreach (string Line in System.IO.File.ReadAllLines(File))
-            {
-                string S = Line.Trim();
-                if (S.Length != 4 || Sheets.Contains(S)) continue;
-                bool Digits = true;
-                foreach (char c in S)
-                    if (!char.IsDigit(c)) Digits = false;
-                if (Digits) Sheets.Add(S);
-            }
-            return Sheets;
-        }
-
-        /// <summary>
         /// Draws grid, filled quadrants, sheet numbers and legend, and sets the legend text.
         /// Quadrants outside the list are counted in the legend but not drawn.
         /// </summary>
         private Bitmap Draw(DataTable dtMap, Color color, string marks)
         {
-            List<string> Sheets = Blaetter();
+            List<string> Sheets = Connection.BayernBlaetter();
             int MinRow = int.Parse(Sheets[0].Substring(0, 2));
             int MaxRow = MinRow;
             int MinCol = int.Parse(Sheets[0].Substring(2, 2));
