@@ -154,8 +154,7 @@ namespace IxreZa
                 MessageBox.Show("Bitte ein Taxon aus der Liste wählen");
                 return;
             }
-            string Notes = this.textBoxNewIdentNotes.Text.Trim();
-            Notes = (Notes.Length > 0 ? Notes + "; " : "") + this.BestimmungsNotes;
+            string Notes = WithEditNotes(this.textBoxNewIdentNotes, this.BestimmungsNotes);
             List<DataRowView> Funde = this.FundeToEdit(ForAll);
             if (Funde.Count == 0) return;
             foreach (DataRowView R in Funde)
@@ -164,6 +163,15 @@ namespace IxreZa
                     break;
             }
             this.Suchen(true);
+        }
+
+        /// <summary>
+        /// The note typed in the text box, if any, followed by the note of the expert team's edit.
+        /// </summary>
+        private static string WithEditNotes(TextBox textBox, string EditNotes)
+        {
+            string Notes = textBox.Text.Trim();
+            return (Notes.Length > 0 ? Notes + "; " : "") + EditNotes;
         }
 
         /// <summary>
@@ -281,8 +289,7 @@ namespace IxreZa
                 MessageBox.Show("Bitte einen Status aus der Liste wählen");
                 return;
             }
-            string Notes = this.textBoxStatusNeuNotes.Text.Trim();
-            Notes = (Notes.Length > 0 ? Notes + "; " : "") + this.StatusNotes;
+            string Notes = WithEditNotes(this.textBoxStatusNeuNotes, this.StatusNotes);
             List<DataRowView> Funde = this.FundeToEdit(ForAll);
             if (Funde.Count == 0) return;
             foreach (DataRowView R in Funde)
@@ -353,10 +360,8 @@ namespace IxreZa
                 MessageBox.Show("Bitte einen Status aus der Liste wählen");
                 return;
             }
-            string IdentificationNotes = this.textBoxFalscheBestimmungKorrigierenAnmerkungBestimmung.Text.Trim();
-            IdentificationNotes = (IdentificationNotes.Length > 0 ? IdentificationNotes + "; " : "") + this.BestimmungsNotes;
-            string Notes = this.textBoxAnmerkungStatus.Text.Trim();
-            Notes = (Notes.Length > 0 ? Notes + "; " : "") + this.StatusNotes;
+            string IdentificationNotes = WithEditNotes(this.textBoxFalscheBestimmungKorrigierenAnmerkungBestimmung, this.BestimmungsNotes);
+            string Notes = WithEditNotes(this.textBoxAnmerkungStatus, this.StatusNotes);
             List<DataRowView> Funde = this.FundeToEdit(ForAll);
             if (Funde.Count == 0) return;
             foreach (DataRowView R in Funde)
