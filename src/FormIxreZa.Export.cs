@@ -312,17 +312,14 @@ namespace IxreZa
                 R["TK"] = G.TK;
                 R["Quadrant"] = G.Quadrant;
                 R["Funde"] = G.Findings.Count;
-                // The distinct status values, each put in behind those that sort before or equal to
-                // it, so equal ones keep the order in which they were found.
+                // The distinct status values in sorted order.
                 List<string> Status = new List<string>();
                 foreach (DataRow F in G.Findings)
                 {
                     string S = F["AnalysisResult"].ToString();
-                    if (S.Length == 0 || Status.Contains(S)) continue;
-                    int Position = Status.Count;
-                    while (Position > 0 && string.Compare(Status[Position - 1], S) > 0) Position--;
-                    Status.Insert(Position, S);
+                    if (S.Length > 0 && !Status.Contains(S)) Status.Add(S);
                 }
+                Status.Sort();
                 R["Status"] = string.Join(", ", Status.ToArray());
                 List<int> Jahre = new List<int>();
                 foreach (DataRow F in G.Findings)
