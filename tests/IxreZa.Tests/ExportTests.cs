@@ -39,6 +39,7 @@ namespace IxreZa.Tests
                 D.Then(f => { File = Dialogs.FindAll<Label>(f).Single(l => l.Text.StartsWith("Exportiert nach: ")).Text.Substring(17); T = (DataTable)Dialogs.Find<DataGridView>(f).DataSource; f.DialogResult = DialogResult.OK; });
                 Call(Main, "buttonExportSuche_Click");
                 Assert.Equal("101|102|103|106|110", Rows(T, "IdentificationUnitID"));
+                Assert.Equal("determinavit|confirmavit|determinavit|determinavit|determinavit", Rows(T, "Bestimmungskategorie"));
                 Assert.Equal("Schmid, Sepp:Maier, Maria:Huber, Hans", Rows(T.Select("IdentificationUnitID = 103").CopyToDataTable(), "Finder1", "Finder2", "Finder3"));
                 Assert.Equal("Maier, Maria:Huber, Hans:", Rows(T.Select("IdentificationUnitID = 102").CopyToDataTable(), "Finder1", "Finder2", "Finder3"));
                 Assert.Equal(6, System.IO.File.ReadAllLines(File).Length);
