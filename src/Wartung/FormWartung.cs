@@ -47,10 +47,10 @@ namespace IxreZa.Wartung
             if (this.textBoxSperrgrund.Text.Length == 0)
             { MessageBox.Show("Bitte Grund für die Sperrung angeben"); return; }
 
-            // Withholds every specimen whose event is still in #TK, so the search must have run
-            // first in the same session. Single quotes in the reason are doubled before being
-            // spliced into the SQL literal.
-            if (Connection.ExecuteSQL("UPDATE C SET C.DataWithholdingReason = '" + this.textBoxSperrgrund.Text.Replace("'", "''") + "' from CollectionSpecimen C where c.CollectionSpecimenID in ( SELECT S.CollectionSpecimenID FROM  CollectionSpecimen AS S INNER JOIN CollectionEventLocalisation AS L ON S.CollectionEventID = L.CollectionEventID INNER JOIN #TK AS T ON T.ID = L.CollectionEventID WHERE(L.LocalisationSystemID = 3))"))
+            // Withholds every specimen not yet withheld whose event is still in #TK, so the search
+            // must have run first in the same session. Single quotes in the reason are doubled
+            // before being spliced into the SQL literal.
+            if (Connection.ExecuteSQL("UPDATE C SET C.DataWithholdingReason = '" + this.textBoxSperrgrund.Text.Replace("'", "''") + "' from CollectionSpecimen C where c.CollectionSpecimenID in ( SELECT S.CollectionSpecimenID FROM  CollectionSpecimen AS S INNER JOIN CollectionEventLocalisation AS L ON S.CollectionEventID = L.CollectionEventID INNER JOIN #TK AS T ON T.ID = L.CollectionEventID WHERE(L.LocalisationSystemID = 3) AND (S.DataWithholdingReason IS NULL OR S.DataWithholdingReason = ''))"))
             { MessageBox.Show("Sperrung eingetragen"); }
         }
 

@@ -36,6 +36,7 @@ namespace IxreZa.Tests
                 InWartung(D, Main, f =>
                 {
                     Scalar("UPDATE CollectionEventLocalisation SET Location2 = NULL WHERE CollectionEventID = 4 AND LocalisationSystemID = 3");
+                    Scalar("UPDATE CollectionSpecimen SET CollectionEventID = 6, DataWithholdingReason = 'Fundort privat' WHERE CollectionSpecimenID = 9");
                     D.Messages.Clear();
                     Call(f, "buttonSucheNichtBayern_Click");
                     Assert.Equal(new[] { "6013", "7420" }, ((DataTable)Field<DataGridView>(f, "dataGridViewSperren").DataSource).Rows.Cast<DataRow>().Select(r => r["Location1"].ToString()).ToArray());
@@ -48,6 +49,7 @@ namespace IxreZa.Tests
                 Search(Main, "Anemone pulsatilla L.");
                 Assert.Equal("Daten gesperrt: außerhalb Bayerns", Field<Label>(Main, "labelDataWithhold").Text);
                 Assert.Equal("", Scalar("SELECT DataWithholdingReason FROM CollectionSpecimen WHERE CollectionSpecimenID = 5"));
+                Assert.Equal("Fundort privat", Scalar("SELECT DataWithholdingReason FROM CollectionSpecimen WHERE CollectionSpecimenID = 9"));
             });
         }
 
