@@ -143,16 +143,16 @@ namespace IxreZa.CYLAVAN
         private void buttonCylavanArtenTransferVonTNTDetails_Click(object sender, EventArgs e)
         {
             string T = this.comboBoxCylavanArtenTransferVonTNT.Text;
-            this.ShowDetails(T);
+            this.ShowDetails(T, (int)this.numericUpDownCylavanArtenTransferVonTNT.Value);
         }
 
         private void buttonCylavanArtcode_Click(object sender, EventArgs e)
         {
             string T = this.comboBoxCylavanArtcode.Text;
-            this.ShowDetails(T);
+            this.ShowDetails(T, (int)this.numericUpDownCylavanArtcode.Value);
         }
 
-        private void ShowDetails(string Table)
+        private void ShowDetails(string Table, int Top)
         {
             // Text is the typed or selected combo text, so an empty string means nothing was
             // chosen.
@@ -162,9 +162,6 @@ namespace IxreZa.CYLAVAN
                 return;
             }
             this.Cursor = Cursors.WaitCursor;
-            // Both preview buttons read this one up-down control, so the artcode up-down has no
-            // effect on the row count.
-            int Top = (int)this.numericUpDownCylavanArtenTransferVonTNT.Value;
             DataTable Content = Arten.DTN.TableContent(Table, Top);
             // The title counts the rows in a second query, so it can differ from the preview if
             // the table changes in between.
@@ -181,7 +178,7 @@ namespace IxreZa.CYLAVAN
         private void buttonCylavanArtenTransferVonTNT_Click(object sender, EventArgs e)
         {
             // The transfer runs on the UI thread, so the window does not respond until the
-            // procedure finishes; failures only reach the error log.
+            // procedure finishes; failures are logged and shown.
             this.Cursor = Cursors.WaitCursor;
             Arten.DTN.TransferFromTNT();
             this.Cursor = Cursors.Default;
@@ -195,8 +192,7 @@ namespace IxreZa.CYLAVAN
         }
 
         /// <summary>
-        /// Like the other transfers, this blocks the window and logs errors without telling the
-        /// user.
+        /// Like the other transfers, this blocks the window and logs and shows its errors.
         /// </summary>
         private void buttonCylavanArtcodeTempAnpassung_Click(object sender, EventArgs e)
         {

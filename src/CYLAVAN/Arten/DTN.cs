@@ -119,12 +119,12 @@ namespace IxreZa.CYLAVAN.Arten
             try
             {
                 // The procedure itself loads the taxon data from the source server; this method
-                // only starts it and ignores its result.
+                // only starts it; a failure is shown to the user.
                 string SQL = "EXEC [DiversityCollectionCacheCYLAVAN]."
                     + "[dbo].[CYLAVAN_TransferTaxa]";
 
 
-                DiversityWorkbench.Forms.FormFunctions.SqlExecuteNonQuery(SQL, false);
+                DiversityWorkbench.Forms.FormFunctions.SqlExecuteNonQuery(SQL, true);
             }
             catch (Exception ex)
             {
@@ -140,7 +140,7 @@ namespace IxreZa.CYLAVAN.Arten
                 // meant to run after TransferFromTNT.
                 string SQL = "EXEC [DiversityCollectionCacheCYLAVAN]."
                     + "[dbo].[CYLAVAN_TransferInArtcode]";
-                DiversityWorkbench.Forms.FormFunctions.SqlExecuteNonQuery(SQL, false);
+                DiversityWorkbench.Forms.FormFunctions.SqlExecuteNonQuery(SQL, true);
             }
             catch (Exception ex)
             {
@@ -154,7 +154,7 @@ namespace IxreZa.CYLAVAN.Arten
             {
                 string SQL = "EXEC [DiversityCollectionCacheCYLAVAN]."
                     + "[dbo].[CYLAVAN_AnpassungArtcodeTemp]";
-                DiversityWorkbench.Forms.FormFunctions.SqlExecuteNonQuery(SQL, false);
+                DiversityWorkbench.Forms.FormFunctions.SqlExecuteNonQuery(SQL, true);
             }
             catch (Exception ex)
             {
