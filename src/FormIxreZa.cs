@@ -268,7 +268,7 @@ namespace IxreZa
 
                 // Administrator or db_owner role membership shows the maintenance, timeout and
                 // login buttons and the status-responsible fields. Other users get them hidden.
-                if (Connection.DatabaseRoles().Contains("Administrator") || Connection.DatabaseRoles().Contains("db_owner") || Connection.DatabaseRoles().Contains("db_owner"))
+                if (Connection.DatabaseRoles().Contains("Administrator") || Connection.DatabaseRoles().Contains("db_owner"))
                 {
                     this.buttonWartung.Visible = true;
                     this.buttonTimeout.Visible = true;
@@ -282,7 +282,7 @@ namespace IxreZa
                     setStatusResponsibleVisibility(false);
                     this.buttonLogins.Visible = false;
                 }
-                if (Connection.DatabaseRoles().Contains("Exporter") || Connection.DatabaseRoles().Contains("db_owner") || Connection.DatabaseRoles().Contains("db_owner"))
+                if (Connection.DatabaseRoles().Contains("Exporter") || Connection.DatabaseRoles().Contains("db_owner"))
                 {
                     this.buttonCYLAVAN.Visible = false;
                 }
