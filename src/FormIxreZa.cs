@@ -419,20 +419,17 @@ namespace IxreZa
             {
                 try
                 {
+                    Font F_old = C.Font;
+                    float FontSize = Properties.Settings.Default.FontSize;
+                    // A stored 8 is mapped to 8.25 pt, the Windows Forms default, so "8"
+                    // restores the original look.
+                    if (FontSize == 8F) FontSize = 8.25F;
+                    else if (FontSize > 8F && C == null)
                     {
-                        Font F_old = C.Font;
-                        float FontSize = Properties.Settings.Default.FontSize;
-                        // A stored 8 is mapped to 8.25 pt, the Windows Forms default, so "8"
-                        // restores the original look.
-                        if (FontSize == 8F) FontSize = 8.25F;
-                        else if (FontSize > 8F && C == null)
-                        {
-                            this.Width = (this.Width * (int)FontSize) / 8 + ((int)FontSize * 2);
-                            this.Height = (this.Height * (int)FontSize) / 8 + ((int)FontSize * 2);
-                        }
-                        Font F = new Font(F_old.FontFamily, FontSize, F_old.Style);
-                        C.Font = F;
+                        this.Width = (this.Width * (int)FontSize) / 8 + ((int)FontSize * 2);
+                        this.Height = (this.Height * (int)FontSize) / 8 + ((int)FontSize * 2);
                     }
+                    C.Font = new Font(F_old.FontFamily, FontSize, F_old.Style);
                 }
                 catch (Exception ex)
                 {
