@@ -127,7 +127,7 @@ namespace IxreZa.Wartung
                             // Only names from the plants list have a numeric ID after the prefix;
                             // rows whose URI does not parse keep OK true and an empty
                             // AnalysisResult.
-                            if (Int32.TryParse(r["NameURI"].ToString().Replace("http://tnt.diversityworkbench.de/TaxonNames_Plants/", ""), out TaxonID))
+                            if (Int32.TryParse(r["NameURI"].ToString().Replace(Connection.TaxonNameUriBase, ""), out TaxonID))
                             {
                                 SQL = "SELECT TOP 1 " + Result + "FROM [TNT.DIVERSITYWORKBENCH.DE,5432].[DiversityTaxonNames_Plants].[dbo].[TaxonNameListAnalysis] A WHERE A.AnalysisID = 2 AND LEN (A.AnalysisValue) = 1 AND A.ProjectID = 1129 AND LEN(A.AnalysisValue) = 1 AND A.NameID = " + TaxonID.ToString();
                                 string Status = Connection.ExecuteScalar(SQL, true);
