@@ -4,7 +4,6 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
-using System.Collections.Generic;
 using System.IO;
 
 namespace IxreZa.CYLAVAN
@@ -73,8 +72,7 @@ namespace IxreZa.CYLAVAN
             this.labelTaxonTables.Text = string.Empty;
             // The list is cached in DTN, so tables created after the first call do not appear
             // until the program restarts.
-            List<string> Tables = Arten.DTN.TaxonTables();
-            foreach (string T in Tables)
+            foreach (string T in Arten.DTN.TaxonTables())
             {
                 this.setTaxonTable(T);
             }
@@ -84,8 +82,7 @@ namespace IxreZa.CYLAVAN
         {
             // Clears the designer placeholder text before the counts are appended line by line.
             this.labelArtcodeTables.Text = string.Empty;
-            List<string> Tables = Arten.DTN.ArtcodeTables();
-            foreach (string T in Tables)
+            foreach (string T in Arten.DTN.ArtcodeTables())
             {
                 this.setArtcodeTable(T);
             }
@@ -142,14 +139,12 @@ namespace IxreZa.CYLAVAN
 
         private void buttonCylavanArtenTransferVonTNTDetails_Click(object sender, EventArgs e)
         {
-            string T = this.comboBoxCylavanArtenTransferVonTNT.Text;
-            this.ShowDetails(T, (int)this.numericUpDownCylavanArtenTransferVonTNT.Value);
+            this.ShowDetails(this.comboBoxCylavanArtenTransferVonTNT.Text, (int)this.numericUpDownCylavanArtenTransferVonTNT.Value);
         }
 
         private void buttonCylavanArtcode_Click(object sender, EventArgs e)
         {
-            string T = this.comboBoxCylavanArtcode.Text;
-            this.ShowDetails(T, (int)this.numericUpDownCylavanArtcode.Value);
+            this.ShowDetails(this.comboBoxCylavanArtcode.Text, (int)this.numericUpDownCylavanArtcode.Value);
         }
 
         private void ShowDetails(string Table, int Top)
